@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class retry2 : MonoBehaviour {
+
+    public GameObject menu;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    /// <summary>
+    /// Replays the third era and charges the investment again, floored at zero.
+    /// </summary>
+    void OnMouseDown()
+    {
+        Debug.Log("click!!!");
+        Application.LoadLevel("mundo3");
+        estadoJuego.estadojuego.pausa = false;
+        menu.SetActive(false);
+        Time.timeScale = 1;
+
+        estadoJuego.estadojuego.puntuacionTotal -= estadoJuego.estadojuego.inversionTotal;
+        if (estadoJuego.estadojuego.puntuacionTotal <= 0)
+        {
+            estadoJuego.estadojuego.puntuacionTotal = 0;
+        }
+
+    }
+    
+
+}
