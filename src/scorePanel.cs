@@ -91,6 +91,7 @@ public class scorePanel : MonoBehaviour {
                     if (estadoJuego.estadojuego.puntuacionTotal >= 50) {
                         estadoJuego.estadojuego.puntuacionTotal -= 50;
                         puntosInversion += 50;
+                        estadoJuego.estadojuego.inversionTotal = puntosInversion;
                         // Tells listeners the new investment amount after each step.
                         NotificationCenter.DefaultCenter().PostNotification(this, "puntosInicial", puntosInversion);
                         Debug.Log("puntos inversion : " + puntosInversion);
@@ -105,6 +106,7 @@ public class scorePanel : MonoBehaviour {
                         click = true;
                         estadoJuego.estadojuego.puntuacionTotal += 50;
                         puntosInversion -= 50;
+                        estadoJuego.estadojuego.inversionTotal = puntosInversion;
                         NotificationCenter.DefaultCenter().PostNotification(this, "puntosInicial", puntosInversion);
                     }
 
