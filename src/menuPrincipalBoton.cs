@@ -19,6 +19,7 @@ public class menuPrincipalBoton : MonoBehaviour {
         // scene would stay frozen.
         Time.timeScale = 1;
         Application.LoadLevel("echarDinero");
+        estadoJuego.estadojuego.pausa = false;
         // A player with no savings left gets 200 back so the game can still be played.
         if (estadoJuego.estadojuego.puntuacionTotal <= 0)
         {

@@ -295,6 +295,7 @@ public class Trabajos : Juego
 		Assert.Equal("echarDinero", Escena);
 		Assert.Equal(200, Estado.puntuacionTotal);
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(Estado.pausa);
 	}
 
 	[Fact]
