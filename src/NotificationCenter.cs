@@ -52,10 +52,7 @@ public class NotificationCenter
 		lista.RemoveAll(observador => observador == null);
 		foreach (Component observador in lista.ToArray())
 		{
-			if (observador != null)
-			{
-				observador.SendMessage(notificacion.name, notificacion, SendMessageOptions.DontRequireReceiver);
-			}
+			observador.SendMessage(notificacion.name, notificacion, SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }

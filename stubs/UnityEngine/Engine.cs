@@ -137,7 +137,7 @@ namespace UnityEngine
 		internal static void Call(Component c, string method, object value)
 		{
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m == null || c.destroyed) return;
+			if (m == null) return;
 			try
 			{
 				m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
