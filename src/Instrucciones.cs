@@ -56,6 +56,9 @@ public class Instrucciones : MonoBehaviour {
 			{
 				instruc.SetActive(true);
 				paginaIns1.SetActive(true);
+				paginaIns2.SetActive(false);
+				paginaIns3.SetActive(false);
+				paginaIns4.SetActive(false);
 			}	
 			if (hit.collider.name == "fondoInst") 
 			{

@@ -4,6 +4,7 @@ public class botonJugar : MonoBehaviour {
 
 	public GameObject[] fondos;
 	public int i;
+	private bool tocado;
 
 	// Use this for initialization
 	void Start () {
@@ -19,8 +20,9 @@ public class botonJugar : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// A click anywhere advances the sequence, and reaching index 6 loads echarDinero.
-		if(Input.GetMouseButtonDown(0))
+		// A click anywhere else advances the sequence, and reaching index 6 loads echarDinero. A click
+		// on this object already went to OnMouseDown, which runs before Update.
+		if(Input.GetMouseButtonDown(0) && !tocado)
 		{
 			if(fondos[i].renderer.enabled)
 			{
@@ -37,19 +39,21 @@ public class botonJugar : MonoBehaviour {
 			}
 			}
 		}
+		tocado = false;
 
 	}
 
 	void OnMouseDown()
 	{
 		
-		// A click on this object also advances, and reaching fondos[5] loads GameScene instead.
+		tocado = true;
+		// A click on this object advances instead, and reaching fondos[5] or past it loads GameScene.
 		if (fondos [i].renderer.enabled) {
 			Destroy(fondos[i]);
 			i ++;
 			fondos [i].renderer.enabled = true;
 			
-			if (fondos [i] == fondos [5]) {
+			if (i >= 5) {
 				Application.LoadLevel ("GameScene");
 			}
 		}

@@ -58,6 +58,12 @@ public class Trabajos : Juego
 		Assert.True(Del<Renderer>("fondo1").enabled);
 		for (int i = 0; i < 5; i++) Clic("camara");
 		Assert.Equal("echarDinero", Escena);
+		Abrir(Escenas.Diapositivas);
+		Clic("botonJugar");
+		Assert.True(Activo("fondo1"));
+		for (int i = 0; i < 4; i++) Clic("camara");
+		Clic("botonJugar");
+		Assert.Equal("GameScene", Escena);
 	}
 
 	[Fact]
